@@ -1,0 +1,11 @@
+using System.Threading.Tasks;
+
+namespace dalnefen.Toolkit14
+{
+    public interface IImageTagLineService
+    {
+        string GetString(string imdbId, bool poster, bool tagline = false);
+        Task InitAsync();
+    }
+
+}
