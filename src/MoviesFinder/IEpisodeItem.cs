@@ -1,0 +1,8 @@
+using System.ComponentModel;
+
+namespace MoviesFinder
+{
+	public interface IEpisodeItem : INotifyPropertyChanged
+	{
+	}
+}

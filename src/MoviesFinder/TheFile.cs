@@ -1,0 +1,6 @@
+namespace MoviesFinder
+{
+	public class TheFile
+	{
+	}
+}

@@ -1,0 +1,7 @@
+namespace dalnefen.Toolkit14
+{
+    public interface IIOCProvider
+    {
+        IIoCContainer Container { get; }
+    }
+}
