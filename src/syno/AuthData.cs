@@ -1,0 +1,7 @@
+namespace syno
+{
+    public class AuthData
+    {
+        public string sid { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace syno
+{
+    public class Detail
+    {
+        public string uri { get; set; }
+    }
+}

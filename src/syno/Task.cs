@@ -1,0 +1,7 @@
+namespace syno
+{
+    public class Task
+    {
+        public Additional additional { get; set; }
+    }
+}
