@@ -23,8 +23,8 @@ class Handler(BaseHTTPRequestHandler):
         q = {k: v[0] for k, v in parse_qs(url.query).items()}
         cookie = SimpleCookie(self.headers.get("Cookie", ""))
         sid = cookie["id"].value if "id" in cookie else None
-        api, method = (url.path, q.get("api")), q.get("method")
-        if api == ("/webapi/auth.cgi", "SYNO.API.Auth"):
+        target, method = (url.path, q.get("api")), q.get("method")
+        if target == ("/webapi/auth.cgi", "SYNO.API.Auth"):
             if method == "login":
                 if q.get("account") != ACCOUNT or q.get("passwd") != PASSWORD:
                     return self.reply(error=400)
@@ -34,12 +34,17 @@ class Handler(BaseHTTPRequestHandler):
             if method == "logout":
                 sessions.discard(sid)
                 return self.reply()
-        elif api == ("/webapi/DownloadStation/task.cgi", "SYNO.DownloadStation.Task"):
+        elif target == ("/webapi/DownloadStation/task.cgi", "SYNO.DownloadStation.Task"):
             if sid not in sessions:
                 return self.reply(error=105)
             if method == "list":
                 detail = "detail" in q.get("additional", "").split(",")
-                found = [dict({"id": i}, **({"additional": {"detail": {"uri": u}}} if detail else {})) for i, u in tasks]
+                found = []
+                for task_id, uri in tasks:
+                    task = {"id": task_id}
+                    if detail:
+                        task["additional"] = {"detail": {"uri": uri}}
+                    found.append(task)
                 return self.reply({"offset": 0, "tasks": found, "total": len(found)})
             if method == "create":
                 tasks.append(("dbid_%d" % (len(tasks) + 1), q.get("uri")))
