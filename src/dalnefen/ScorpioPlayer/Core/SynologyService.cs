@@ -28,11 +28,14 @@ namespace dalnefen.ScorpioPlayer.Core
             Console.WriteLine("Login: " + r00.sid);
 
             // 获取旧任务的列表
+            bool? exists = null;
             try
             {
                 var r01 = await DownloadStation.SynologyTasks.ListAsync(server);
-                if (r01.data.tasks.Select(c => c.additional.detail.uri).Any(c => c == magnet || magnet.StartsWith(c)))
+                exists = r01.data.tasks.Select(c => c.additional?.detail?.uri).Any(c => !string.IsNullOrEmpty(c) && (c == magnet || magnet.StartsWith(c)));
+                if (exists == true)
                 {
+                    await Auth.GetLogoutAsync(server, "DownloadStation");
                     return false;
                 }
 
@@ -40,7 +43,7 @@ namespace dalnefen.ScorpioPlayer.Core
                 await Auth.GetLogoutAsync(server, "DownloadStation");
                 return r02;
             }
-            catch (Exception)
+            catch (Exception) when (exists == null)
             {
                 var r02 = await DownloadStation.SynologyTasks.CreateAsync(server, magnet);
                 await Auth.GetLogoutAsync(server, "DownloadStation");
