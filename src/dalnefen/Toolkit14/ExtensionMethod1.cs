@@ -19,14 +19,14 @@ public static class ExtensionMethod1
             Uri src = new(uri);
             if (!string.IsNullOrEmpty(src.UserInfo))
             {
-                var http = new HttpClient(new HttpClientHandler() { Credentials = new NetworkCredential(src.UserInfo.Split(CHAR1).FirstOrDefault(), src.UserInfo.Split(CHAR1).LastOrDefault()) });
-                HttpResponseMessage obj = await http.GetAsync(uri, HttpCompletionOption.ResponseHeadersRead);
+                using var http = new HttpClient(new HttpClientHandler() { Credentials = new NetworkCredential(src.UserInfo.Split(CHAR1).FirstOrDefault(), src.UserInfo.Split(CHAR1).LastOrDefault()) });
+                using HttpResponseMessage obj = await http.GetAsync(uri, HttpCompletionOption.ResponseHeadersRead);
                 long size = obj.Content.Headers.ContentLength ?? 0L;
                 if (obj.IsSuccessStatusCode && size > 0L) return size;
             }
             else
             {
-                HttpResponseMessage obj = await Initializer.HttpClientFactory.CreateClient().GetAsync(uri, HttpCompletionOption.ResponseHeadersRead);
+                using HttpResponseMessage obj = await Initializer.HttpClientFactory.CreateClient().GetAsync(uri, HttpCompletionOption.ResponseHeadersRead);
                 long size = obj.Content.Headers.ContentLength ?? 0L;
                 if (obj.IsSuccessStatusCode && size > 0L) return size;
             }
@@ -42,7 +42,7 @@ public static class ExtensionMethod1
         {
             if (string.IsNullOrEmpty(uri)) return false;
             Uri src = new(uri);
-            HttpResponseMessage obj = await Initializer.HttpClientFactory.CreateClient().GetAsync(uri, HttpCompletionOption.ResponseHeadersRead);
+            using HttpResponseMessage obj = await Initializer.HttpClientFactory.CreateClient().GetAsync(uri, HttpCompletionOption.ResponseHeadersRead);
             long l = obj.Content.Headers.ContentLength ?? 0L;
             return obj.IsSuccessStatusCode && l == size;
         }
