@@ -1,18 +1,16 @@
 using System;
-using System.Collections.Concurrent;
+using System.Collections.Generic;
 
 namespace dalnefen.Toolkit14
 {
-    public static class RateLimitor5
+    public static class RateLimiter
     {
         private static object _locker = new object();
-        private static System.Collections.Generic.Dictionary<string,DateTime> _control = new System.Collections.Generic.Dictionary<string,DateTime>();
+        private static Dictionary<string,DateTime> _control = new Dictionary<string,DateTime>();
         public static bool CanEnter(string key, TimeSpan duration)
         {
             lock (_locker)
             {
-                
-
                 if (!_control.ContainsKey(key))
                 {
                     _control[key] = DateTime.UtcNow;
@@ -20,15 +18,10 @@ namespace dalnefen.Toolkit14
                 }
                 else
                 {
-                    if (_control.ContainsKey(key))
+                    if ((DateTime.UtcNow - _control[key]).Ticks > duration.Ticks)
                     {
-                      var t=  _control[key];
-                        if ((DateTime.UtcNow - t).Ticks > duration.Ticks)
-                        {
-                            _control[key] = DateTime.UtcNow;
-                            return true;
-                        }
-                        return false;
+                        _control[key] = DateTime.UtcNow;
+                        return true;
                     }
                     return false;
                 }
