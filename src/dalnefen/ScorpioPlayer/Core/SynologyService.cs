@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Threading.Tasks;
-using Newtonsoft.Json;
 using syno;
 using syno.API;
 
@@ -12,8 +11,8 @@ namespace dalnefen.ScorpioPlayer.Core
         public static async Task<bool> TestAsync(Init server)
         {
             // 登录
-            var r00 = await Auth.GetLoginAsync(server, "DownloadStation,FileStation", "cookie");
-            Console.WriteLine("Login: " + r00.sid);
+            var login = await Auth.GetLoginAsync(server, "DownloadStation,FileStation", "cookie");
+            Console.WriteLine("Login: " + login.sid);
 
             // 退出
             await Auth.GetLogoutAsync(server, "DownloadStation");
@@ -24,30 +23,30 @@ namespace dalnefen.ScorpioPlayer.Core
         public static async Task<bool> AddTaskAsync(string magnet, Init server)
         {
             // 登录
-            var r00 = await Auth.GetLoginAsync(server, "DownloadStation,FileStation", "cookie");
-            Console.WriteLine("Login: " + r00.sid);
+            var login = await Auth.GetLoginAsync(server, "DownloadStation,FileStation", "cookie");
+            Console.WriteLine("Login: " + login.sid);
 
             // 获取旧任务的列表
             bool? exists = null;
             try
             {
-                var r01 = await DownloadStation.SynologyTasks.ListAsync(server);
-                exists = r01.data.tasks.Select(c => c.additional?.detail?.uri).Any(c => !string.IsNullOrEmpty(c) && (c == magnet || magnet.StartsWith(c)));
+                var list = await DownloadStation.SynologyTasks.ListAsync(server);
+                exists = list.data.tasks.Select(c => c.additional?.detail?.uri).Any(c => !string.IsNullOrEmpty(c) && (c == magnet || magnet.StartsWith(c)));
                 if (exists == true)
                 {
                     await Auth.GetLogoutAsync(server, "DownloadStation");
                     return false;
                 }
 
-                var r02 = await DownloadStation.SynologyTasks.CreateAsync(server, magnet);
+                var created = await DownloadStation.SynologyTasks.CreateAsync(server, magnet);
                 await Auth.GetLogoutAsync(server, "DownloadStation");
-                return r02;
+                return created;
             }
             catch (Exception) when (exists == null)
             {
-                var r02 = await DownloadStation.SynologyTasks.CreateAsync(server, magnet);
+                var created = await DownloadStation.SynologyTasks.CreateAsync(server, magnet);
                 await Auth.GetLogoutAsync(server, "DownloadStation");
-                return r02;
+                return created;
             }
         }
     }
