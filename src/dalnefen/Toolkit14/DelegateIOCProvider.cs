@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Concurrent;
 namespace dalnefen.Toolkit14
 {
     public class DelegateIOCProvider : IIOCProvider
